@@ -1,0 +1,20 @@
+[System.Serializable]
+public class LEVEL : UnityEngine.MonoBehaviour
+{
+	public LEVEL()
+	{
+	}
+
+	public virtual void Start()
+	{
+		(( UnityEngine.Object ) this).name = "LEVEL";
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
