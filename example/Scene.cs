@@ -44,8 +44,8 @@ public static class Scene
 
 	public static void Build()
 	{
-		var sweat1 = Prefab(Make("SWEAT", null, 0, 0, 0, typeof(Renderer), typeof(SWEAT)));
-		var sweat2 = Prefab(Make("SWEAT", null, 0, 0, 0, typeof(Renderer), typeof(SWEAT)));
+		var sweat1 = Prefab(Make("SWEAT1", null, 0, 0, 0, typeof(Renderer), typeof(SWEAT)));
+		var sweat2 = Prefab(Make("SWEAT2", null, 0, 0, 0, typeof(Renderer), typeof(SWEAT)));
 		var texter = Prefab(Make("DAMAGETEXT", null, 0, 0, 0, typeof(Renderer), typeof(TextMesh), typeof(TEXTER)));
 		var trophytext = Prefab(Make("TROPHYTEXT", null, 0, 0, 0, typeof(Renderer), typeof(TextMesh), typeof(TEXTER)));
 		trophytext.GetComponent<TEXTER>().killer = 0;

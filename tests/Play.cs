@@ -35,6 +35,18 @@ public static class Play
 		return output.ToString();
 	}
 
+	// A first launch with the save lines given, then ANIMU against STEVE up to the first frames of round one.
+	public static void ToFight(params string[] save)
+	{
+		Launch(save);
+		Run("wait 400;click PLAYBUTTON;wait 150;click CHAR1;wait 1;click CONFIRMBUTTON;click CHAR2;wait 1;click CONFIRMBUTTON;wait 380");
+	}
+
+	// A body pushed into a fighter's part at a speed, after the part has come to rest; then the
+	// frames for them to part.
+	public static string Hit(string body, string part, float speed = 20, int after = 6) =>
+		Run($"push {part} 0 0 0;wait 1;move {body} {part};push {body} 0 0 {speed};wait 1;wait {after}");
+
 	public static GameObject Find(string path) => Host.Find(path);
 	public static T Get<T>(string path) where T : Component => Host.Find(path).GetComponent<T>();
 	public static DATA Data => Get<DATA>("DATA");
