@@ -420,37 +420,37 @@ GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHT
 if(refer == 9) { if(data.trophy[refer] == 0){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "BRONZE HUGE KWON DO TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 1,000";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN FIRST FIGHT WITH HUGE KWON DO ("+data.char8beata+"/1)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN FIRST FIGHT WITH HUGE KWON DO ("+data.char9beata+"/1)";}
 if(data.trophy[refer] == 1){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "SILVER HUGE KWON DO TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 5,000";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 10 FIGHTS WITH HUGE KWON DO ("+data.char8beata+"/10)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 10 FIGHTS WITH HUGE KWON DO ("+data.char9beata+"/10)";}
 if(data.trophy[refer] == 2){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "GOLD HUGE KWON DO TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 12,500";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH HUGE KWON DO ("+data.char8beata+"/30)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH HUGE KWON DO ("+data.char9beata+"/30)";}
  if(data.trophy[refer] == 3){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "GOLD HUGE KWON DO TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "OWNED"; 
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH HUGE KWON DO ("+data.char8beata+"/30)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH HUGE KWON DO ("+data.char9beata+"/30)";}
 }
 
 if(refer == 10) { if(data.trophy[refer] == 0){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "BRONZE LI LATFLARE TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 1,000";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN FIRST FIGHT WITH LI LATFLARE ("+data.char8beata+"/1)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN FIRST FIGHT WITH LI LATFLARE ("+data.char10beata+"/1)";}
 if(data.trophy[refer] == 1){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "SILVER LI LATFLARE TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 5,000";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 10 FIGHTS WITH LI LATFLARE ("+data.char8beata+"/10)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 10 FIGHTS WITH LI LATFLARE ("+data.char10beata+"/10)";}
 if(data.trophy[refer] == 2){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "GOLD LI LATFLARE TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "PRIZE 12,500";
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH LI LATFLARE ("+data.char8beata+"/30)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH LI LATFLARE ("+data.char10beata+"/30)";}
  if(data.trophy[refer] == 3){
 GameObject.Find("TROPHYNAME").GetComponent<TextMesh>().text = "GOLD LI LATFLARE TROPHY";
 GameObject.Find("TROPHYPRIZE").GetComponent<TextMesh>().text = "OWNED"; 
-GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH LI LATFLARE ("+data.char8beata+"/30)";}
+GameObject.Find("TROPHYCHALLENGE").GetComponent<TextMesh>().text = "WIN 30 FIGHTS WITH LI LATFLARE ("+data.char10beata+"/30)";}
 }
 
 // Slots 11 to 13 are placeholders. The prize text is written only at stage 0, so at any other
