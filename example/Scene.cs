@@ -249,7 +249,7 @@ public static class Scene
 		var item = Make("ITEM", stage, 6, 0.5f, 6, typeof(Renderer), typeof(Rigidbody), typeof(Collider));
 		item.tag = "ITEM";
 		item.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
-		if (n == 3) Make("WATER", stage, 0, -10, 0, typeof(Renderer), typeof(WAVES));
+		if (n == 3) Make("WATER", stage, 0, -9, 0, typeof(Renderer), typeof(WAVES));
 		return Prefab(stage);
 	}
 
