@@ -77,8 +77,7 @@ public static class Program
 		bool InView(Vector3 p) => p.z > 0 && p.x >= 0 && p.x <= Camera.width && p.y >= 0 && p.y <= Camera.height;
 		IEnumerable<(Vector3 at, string line)> TopFirst(IEnumerable<(Vector3 at, string line)> items) =>
 			items.Where(i => InView(i.at)).OrderByDescending(i => Math.Round(i.at.y)).ThenBy(i => i.at.x);
-		var buttons = Host.All<BUTTON>().Where(b => b.gameObject.tag == "BUTTON")
-			.Select(b => (camera.WorldToScreenPoint(b.transform.position), b.name));
+		var buttons = GameObject.FindGameObjectsWithTag("BUTTON").Select(b => (camera.WorldToScreenPoint(b.transform.position), b.name));
 		var texts = Host.All<TextMesh>().Where(t => t.renderer && t.renderer.enabled)
 			.Select(t => (camera.WorldToScreenPoint(t.transform.position), t.name + ": " + t.text));
 		foreach (var item in TopFirst(buttons).Concat(TopFirst(texts))) output.WriteLine(item.line);
