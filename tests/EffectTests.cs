@@ -52,6 +52,7 @@ public class EffectTests
 	[Fact]
 	public void WavesBobAboutTheirLevelAndWrapTheirDrift()
 	{
+		Launch();
 		var go = new GameObject("WATER");
 		var waves = go.AddComponent<WAVES>();
 		go.transform.position = new Vector3(99.95f, -9, 99.99f);
