@@ -113,7 +113,7 @@ public class FightTests
 	[Fact]
 	public void HitsScaleByAttackerAndSizeAndItemsDoubleButOwnFistsBumpsAndCooldownsDoNothing()
 	{
-		ToFight("FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "EFFVOL=5", "DIFFICULTY=2");
+		ToFight(Save("DIFFICULTY=2"));
 		Hit("FIGHTER2/LHAND", "FIGHTER1/HEAD", 8);
 		Assert.Equal(88f, One.hp, 0);
 		Assert.Equal(17, Data.p2score);
@@ -220,7 +220,7 @@ public class FightTests
 	[Fact]
 	public void AWonMatchPaysThePrizeAwardsTrophiesAndSavesAfterThePayout()
 	{
-		ToFight("FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "EFFVOL=5", "DIFFICULTY=2");
+		ToFight(Save("DIFFICULTY=2"));
 		for (int round = 0; round < 2; round++)
 		{
 			KnockDown(8);
@@ -258,7 +258,7 @@ public class FightTests
 		Assert.NotNull(Find("LOSE"));
 		Assert.Equal(0f, Find("MAIN").transform.position.y);
 
-		ToFight("FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "EFFVOL=5", "DIFFICULTY=0");
+		ToFight(Save("DIFFICULTY=0"));
 		TimeOut(500, 0);
 		TimeOut(500, 0);
 		Assert.Equal(1000, Data.prize + Data.cash);

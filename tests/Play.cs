@@ -9,6 +9,10 @@ public static class Play
 {
 	public static string SavePath;
 
+	// A save of a player who has launched before (fighters 1 and 2 owned), with more lines; a later line wins.
+	public static string[] Save(params string[] more) =>
+		System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(new[] { "FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "MUSVOL=5", "EFFVOL=5" }, more));
+
 	// A new run: the given save lines (none for a first launch), a fixed random seed, the scene built.
 	public static void Launch(params string[] save)
 	{

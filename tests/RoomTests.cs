@@ -5,7 +5,7 @@ using static Play;
 // Jobs 12 and 13: the trophy room and the options.
 public class RoomTests
 {
-	static readonly string[] save = { "FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "MUSVOL=3", "EFFVOL=2", "DIFFICULTY=2" };
+	static readonly string[] save = Save("MUSVOL=3", "EFFVOL=2", "DIFFICULTY=2");
 	static string Text(string name) => Get<TextMesh>(name).text;
 	static Color Colour(string name) => Find(name).renderer.material.color;
 

@@ -5,11 +5,9 @@ using static Play;
 // Jobs 3 to 6: character select, buying a fighter, stage choice, and the fight intro.
 public class SelectTests
 {
-	static readonly string[] save = { "FIRSTPLAY=1", "F1BOUGHT=1", "F2BOUGHT=1", "MUSVOL=5", "EFFVOL=5" };
-
 	static void ToSelect(params string[] more)
 	{
-		Launch(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(save, more)));
+		Launch(Save(more));
 		Run("wait 400;click PLAYBUTTON;wait 150");
 	}
 
