@@ -34,10 +34,10 @@ public class ADSUMMONER : UnityEngine.MonoBehaviour
 		// Each check removes at most one "ADOBJ", so up to three copies are cleared per call; a
 		// fourth would survive.
 		if (UnityEngine.GameObject.Find("ADOBJ"))
-			Destroy(UnityEngine.GameObject.Find("ADOBJ"));
+			DestroyImmediate(UnityEngine.GameObject.Find("ADOBJ"));
 		if (UnityEngine.GameObject.Find("ADOBJ"))
-			Destroy(UnityEngine.GameObject.Find("ADOBJ"));
+			DestroyImmediate(UnityEngine.GameObject.Find("ADOBJ"));
 		if (UnityEngine.GameObject.Find("ADOBJ"))
-			Destroy(UnityEngine.GameObject.Find("ADOBJ"));
+			DestroyImmediate(UnityEngine.GameObject.Find("ADOBJ"));
 	}
 }

@@ -260,7 +260,8 @@ GameObject.Find("DATA").GetComponent<DATA>().nextscreen = 2;
 GameObject.Find("DATA").GetComponent<DATA>().loadtimit = 150;
 GameObject.Find("DATA").GetComponent<DATA>().theaudio2.Play(); }
 
-if(type == 25) { 
+// Type 26 does the same toward screen 10, which also tears down a fight.
+if(type == 26) { 
 GameObject.Find("DATA").GetComponent<DATA>().nextscreen = 10;
 GameObject.Find("DATA").GetComponent<DATA>().loadtimit = 150;
  GameObject.Find("DATA").GetComponent<DATA>().theaudio2.Play(); }

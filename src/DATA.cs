@@ -418,7 +418,7 @@ public class DATA : MonoBehaviour {
 					RenderSettings.fogColor = new Color(1,1,1);
 					(GameObject.Find("CAMERA").GetComponent(typeof(Camera)) as Camera).backgroundColor = RenderSettings.fogColor;
 				}
-				if(lev==level[3]){
+				if(level.Length>3 && lev==level[3]){
 					RenderSettings.fog=false;
 					RenderSettings.fogColor = new Color(1,1,1);
 					(GameObject.Find("CAMERA").GetComponent(typeof(Camera)) as Camera).backgroundColor = RenderSettings.fogColor;
@@ -2028,21 +2028,20 @@ public class DATA : MonoBehaviour {
 			go=Instantiate(trophytext,new Vector3(0,-2.5f,10),Quaternion.identity) as GameObject;
 			(go.GetComponent(typeof(TextMesh)) as TextMesh).text="TROPHY +250,000";
 		}
-		// Only slots at value 1 are counted, so fighter trophies that went past tier 1 drop out of
-		// the total.
+		// Every slot earned at any tier counts once.
 		totaltrophies=0;
 		for(var a=1;a<25;a++){
-			if(trophy[a]==1)totaltrophies++;
+			if(trophy[a]>0)totaltrophies++;
 		}
 	}
 	
 	/// <summary>
-	/// Counts entries 0 to 12 of char1beat. Opponent 13 is stored at index 13 and is not counted.
+	/// Counts entries 1 to 13 of char1beat, one for each opponent by enemynum.
 	/// </summary>
 	public virtual void  CalculateBeatings (){
 		trophytick4=0;
 
-		for(var a=0;a<13;a++){
+		for(var a=1;a<14;a++){
 			if(char1beat[a]==1)trophytick4++;
 		}
 	}

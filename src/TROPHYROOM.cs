@@ -48,7 +48,7 @@ public class TROPHYROOM : MonoBehaviour {
 		}
 		
 		// BATTLETANX (Speedrun beaten)
-		for(c=13; c<24; c++) {
+		for(c=14; c<24; c++) {
 			if(GameObject.Find("DATA").GetComponent<DATA>().trophy[c] == 1) {
 				GameObject.Find("TROPHY"+c).renderer.material.mainTexture = trophy3;
 				GameObject.Find("TROPHY"+c).renderer.material.color = new Color(1,1,1);

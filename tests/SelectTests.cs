@@ -91,6 +91,9 @@ public class SelectTests
 	public void TheIntroBuildsTheStageThenTheRoundStartsWithBothFighters()
 	{
 		ToSelect("DIFFICULTY=2");
+		// Two stages, in a list of maxlev+1 entries as DATA documents.
+		Data.maxlev = 2;
+		Data.level = Data.level[..3];
 		Run("click LEVRIGHTBUTTON;wait 3;click LEVRIGHTBUTTON;wait 3;click CHAR1;wait 1;click CONFIRMBUTTON;click CHAR2;wait 1;click CONFIRMBUTTON;wait 76");
 		Assert.NotNull(Find("LEVEL"));
 		Assert.Equal(2, Data.currentlev);

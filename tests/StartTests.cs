@@ -43,7 +43,9 @@ public class StartTests
 		Assert.Contains("CONFIRMBUTTON", screen);
 		Assert.DoesNotContain("PLAYBUTTON", screen);
 
-		Run("click CHARBACKBUTTON;wait 150;click TROPHIESBUTTON;wait 150");
+		Run("click CHARBACKBUTTON");
+		Assert.Equal(2, Data.nextscreen);
+		Run("wait 150;click TROPHIESBUTTON;wait 150");
 		Assert.NotNull(Find("TROPHYBLOCK"));
 		Assert.Contains("TROPHYBUTTON24", Run("show"));
 		Run("click TROPHYBACKBUTTON;wait 150;click OPTIONSBUTTON;wait 150");

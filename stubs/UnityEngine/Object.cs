@@ -36,6 +36,12 @@ namespace UnityEngine
 			if (obj is GameObject go && go) Host.doomed.Add(go);
 		}
 
+		// Takes a game object and its children out of the scene at once.
+		public static void DestroyImmediate(Object obj)
+		{
+			if (obj is GameObject go && go) Host.Remove(go);
+		}
+
 		internal Object Clone() => (Object)MemberwiseClone();
 	}
 
@@ -74,17 +80,17 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
-		// Objects waiting for the end of the frame to go are no longer found.
+		// Objects waiting for the end of the frame to go are still found, as in the engine.
 		public static GameObject Find(string name)
 		{
 			foreach (var go in Host.scene)
-				if (go.name == name && !Host.doomed.Contains(go)) return go;
+				if (go.name == name) return go;
 			return null;
 		}
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			return Host.scene.FindAll(go => go.tag == tag && !Host.doomed.Contains(go)).ToArray();
+			return Host.scene.FindAll(go => go.tag == tag).ToArray();
 		}
 	}
 
