@@ -39,7 +39,7 @@ namespace UnityEngine
 		// Takes a game object and its children out of the scene at once.
 		public static void DestroyImmediate(Object obj)
 		{
-			if (obj is GameObject go && go) Host.Remove(go);
+			if (obj is GameObject go && go) Host.Remove(new[] { go });
 		}
 
 		internal Object Clone() => (Object)MemberwiseClone();
