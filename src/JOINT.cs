@@ -17,21 +17,13 @@ public class JOINT : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		{
-			float temp_Yield1 = force;
-			UnityEngine.JointMotor temp_Yield2 = hingeJoint.motor;
-			float temp_Yield3 = temp_Yield1;
-			temp_Yield2.force = temp_Yield3;
-			hingeJoint.motor = temp_Yield2;
-		}
-		{
-			// Proportional drive: target 30, angle 20, force 100 gives a target velocity of 1000.
-			float temp_Yield4 = (targetpos - hingeJoint.angle) * force;
-			UnityEngine.JointMotor temp_Yield5 = hingeJoint.motor;
-			float temp_Yield6 = temp_Yield4;
-			temp_Yield5.targetVelocity = temp_Yield6;
-			hingeJoint.motor = temp_Yield5;
-		}
+		UnityEngine.JointMotor motor = hingeJoint.motor;
+		motor.force = force;
+		hingeJoint.motor = motor;
+		// Proportional drive: target 30, angle 20, force 100 gives a target velocity of 1000.
+		motor = hingeJoint.motor;
+		motor.targetVelocity = (targetpos - hingeJoint.angle) * force;
+		hingeJoint.motor = motor;
 	}
 
 	public virtual void OnCollisionStay(UnityEngine.Collision collision)

@@ -23,13 +23,9 @@ public class KILLIT : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		{
-			UnityEngine.Vector3 temp_Yield1 = new UnityEngine.Vector3(0, 0, 0);
-			UnityEngine.Quaternion temp_Yield2 = transform.rotation;
-			UnityEngine.Vector3 temp_Yield3 = temp_Yield1;
-			temp_Yield2.eulerAngles = temp_Yield3;
-			transform.rotation = temp_Yield2;
-		}
+		UnityEngine.Quaternion rotation = transform.rotation;
+		rotation.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
+		transform.rotation = rotation;
 		timit--;
 		if (timit > 150)
 		{

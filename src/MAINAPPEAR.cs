@@ -11,15 +11,11 @@ public class MAINAPPEAR : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		{
-			UnityEngine.Vector3 temp_Yield1 = transform.localPosition;
-			// Starts 40 units below its place, then rises 0.8 per frame for 49 frames, about 39.2,
-			// stopping close to home.
-			float temp_Yield2 = transform.localPosition.y - 40;
-			UnityEngine.Vector3 temp_Yield3 = temp_Yield1;
-			temp_Yield3.y = temp_Yield2;
-			transform.localPosition = temp_Yield3;
-		}
+		// Starts 40 units below its place, then rises 0.8 per frame for 49 frames, about 39.2,
+		// stopping close to home.
+		UnityEngine.Vector3 position = transform.localPosition;
+		position.y -= 40;
+		transform.localPosition = position;
 		origtimit = timit;
 	}
 
@@ -30,13 +26,9 @@ public class MAINAPPEAR : UnityEngine.MonoBehaviour
 			timit--;
 			if (timit < 50 && timit > 0)
 			{
-				{
-					UnityEngine.Vector3 temp_Yield4 = transform.localPosition;
-					float temp_Yield5 = transform.localPosition.y + 0.8f;
-					UnityEngine.Vector3 temp_Yield6 = temp_Yield4;
-					temp_Yield6.y = temp_Yield5;
-					transform.localPosition = temp_Yield6;
-				}
+				UnityEngine.Vector3 position = transform.localPosition;
+				position.y += 0.8f;
+				transform.localPosition = position;
 			}
 			if (timit < 1 && timit > -10)
 			{
@@ -53,13 +45,9 @@ public class MAINAPPEAR : UnityEngine.MonoBehaviour
 		if (timit < 1)
 		{
 			transform.localPosition = beginpos;
-			{
-				UnityEngine.Vector3 temp_Yield7 = transform.localPosition;
-				float temp_Yield8 = transform.localPosition.y - 40;
-				UnityEngine.Vector3 temp_Yield9 = temp_Yield7;
-				temp_Yield9.y = temp_Yield8;
-				transform.localPosition = temp_Yield9;
-			}
+			UnityEngine.Vector3 position = transform.localPosition;
+			position.y -= 40;
+			transform.localPosition = position;
 			timit = origtimit;
 		}
 	}

@@ -16,13 +16,9 @@ public class MOVER2 : UnityEngine.MonoBehaviour
 		// frame rate.
 		if (starter == 1)
 		{
-			{
-				UnityEngine.Vector3 temp_Yield1 = transform.position;
-				float temp_Yield2 = transform.position.x + 0.05f;
-				UnityEngine.Vector3 temp_Yield3 = temp_Yield1;
-				temp_Yield3.x = temp_Yield2;
-				transform.position = temp_Yield3;
-			}
+			UnityEngine.Vector3 position = transform.position;
+			position.x += 0.05f;
+			transform.position = position;
 		}
 	}
 

@@ -28,18 +28,8 @@ public class POSER : UnityEngine.MonoBehaviour
 			{
 				frame = 1;
 			}
-			{
-				UnityEngine.Vector3 temp_Yield1 = new UnityEngine.Vector3(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z);
-				int temp_Yield2 = ( int ) frame;
-				UnityEngine.Vector3 temp_Yield3 = temp_Yield1;
-				rot [temp_Yield2] = temp_Yield3;
-			}
-			{
-				UnityEngine.Vector3 temp_Yield4 = transform.position;
-				int temp_Yield5 = ( int ) frame;
-				UnityEngine.Vector3 temp_Yield6 = temp_Yield4;
-				pos [temp_Yield5] = temp_Yield6;
-			}
+			rot[( int ) frame] = new UnityEngine.Vector3(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z);
+			pos[( int ) frame] = transform.position;
 		}
 	}
 
@@ -49,13 +39,9 @@ public class POSER : UnityEngine.MonoBehaviour
 		if (frame == UnityEngine.Mathf.Floor(frame))
 		{
 			transform.position = pos[( int ) frame];
-			{
-				UnityEngine.Vector3 temp_Yield7 = rot[( int ) frame];
-				UnityEngine.Quaternion temp_Yield8 = transform.rotation;
-				UnityEngine.Vector3 temp_Yield9 = temp_Yield7;
-				temp_Yield8.eulerAngles = temp_Yield9;
-				transform.rotation = temp_Yield8;
-			}
+			UnityEngine.Quaternion rotation = transform.rotation;
+			rotation.eulerAngles = rot[( int ) frame];
+			transform.rotation = rotation;
 		}
 	}
 

@@ -14,16 +14,11 @@ public class TEXTER : UnityEngine.MonoBehaviour
 	{
 		// LookAt points +z at the camera; the 180 degree yaw turns the text mesh to face it.
 		transform.LookAt(UnityEngine.GameObject.Find("CAMERA").transform);
-		{
-			float temp_Yield1 = transform.rotation.eulerAngles.y + 180;
-			UnityEngine.Quaternion temp_Yield2 = transform.rotation;
-			UnityEngine.Vector3 temp_Yield3 = temp_Yield2.eulerAngles;
-			UnityEngine.Vector3 temp_Yield4 = temp_Yield3;
-			temp_Yield4.y = temp_Yield1;
-			temp_Yield3 = temp_Yield4;
-			temp_Yield2.eulerAngles = temp_Yield3;
-			transform.rotation = temp_Yield2;
-		}
+		UnityEngine.Quaternion rotation = transform.rotation;
+		UnityEngine.Vector3 angles = rotation.eulerAngles;
+		angles.y += 180;
+		rotation.eulerAngles = angles;
+		transform.rotation = rotation;
 	}
 
 	public virtual void Update()
@@ -41,13 +36,9 @@ public class TEXTER : UnityEngine.MonoBehaviour
 		}
 		if (killer == 1)
 		{
-			{
-				UnityEngine.Vector3 temp_Yield5 = transform.position;
-				float temp_Yield6 = transform.position.y + 0.01f;
-				UnityEngine.Vector3 temp_Yield7 = temp_Yield5;
-				temp_Yield7.y = temp_Yield6;
-				transform.position = temp_Yield7;
-			}
+			UnityEngine.Vector3 position = transform.position;
+			position.y += 0.01f;
+			transform.position = position;
 		}
 	}
 

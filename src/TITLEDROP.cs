@@ -12,15 +12,11 @@ public class TITLEDROP : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		{
-			UnityEngine.Vector3 temp_Yield1 = transform.localPosition;
-			// Starts 20 units above its place and falls 0.4 per frame, reaching it after 49
-			// frames.
-			float temp_Yield2 = transform.localPosition.y + 20;
-			UnityEngine.Vector3 temp_Yield3 = temp_Yield1;
-			temp_Yield3.y = temp_Yield2;
-			transform.localPosition = temp_Yield3;
-		}
+		// Starts 20 units above its place and falls 0.4 per frame, reaching it after 49
+		// frames.
+		UnityEngine.Vector3 position = transform.localPosition;
+		position.y += 20;
+		transform.localPosition = position;
 		origtimit = timit;
 	}
 
@@ -31,13 +27,9 @@ public class TITLEDROP : UnityEngine.MonoBehaviour
 			timit--;
 			if (timit < 50 && timit > 0)
 			{
-				{
-					UnityEngine.Vector3 temp_Yield4 = transform.localPosition;
-					float temp_Yield5 = transform.localPosition.y - 0.4f;
-					UnityEngine.Vector3 temp_Yield6 = temp_Yield4;
-					temp_Yield6.y = temp_Yield5;
-					transform.localPosition = temp_Yield6;
-				}
+				UnityEngine.Vector3 position = transform.localPosition;
+				position.y -= 0.4f;
+				transform.localPosition = position;
 			}
 			// Shakes from the last frames of the fall until ten frames after landing.
 			if (timit < 10 && timit > -10)
@@ -60,13 +52,9 @@ public class TITLEDROP : UnityEngine.MonoBehaviour
 		if (timit < 1)
 		{
 			transform.localPosition = beginpos;
-			{
-				UnityEngine.Vector3 temp_Yield7 = transform.localPosition;
-				float temp_Yield8 = transform.localPosition.y + 20;
-				UnityEngine.Vector3 temp_Yield9 = temp_Yield7;
-				temp_Yield9.y = temp_Yield8;
-				transform.localPosition = temp_Yield9;
-			}
+			UnityEngine.Vector3 position = transform.localPosition;
+			position.y += 20;
+			transform.localPosition = position;
 			timit = origtimit;
 		}
 	}
