@@ -63,14 +63,14 @@ public class HEAD : UnityEngine.MonoBehaviour
 			{
 				diff += lastpos.z - rigidbody.velocity.z;
 			}
-			diff = (int) UnityEngine.Mathf.FloorToInt(diff);
+			diff = UnityEngine.Mathf.FloorToInt(diff);
 			// Changes of 4 or less count as bumps, not hits.
 			if (diff > 4 && hittimit < 1)
 			{
 				hittimit = maxhittimit;
 				// Item hits always deal double: an impact of 7 deals 14.
 				diff *= 2;
-				diff = (int) UnityEngine.Mathf.RoundToInt(diff);
+				diff = UnityEngine.Mathf.RoundToInt(diff);
 				// Shoves the head away from whatever struck it.
 				rigidbody.AddForce((collision.collider.gameObject.transform.position - transform.position) * -500);
 				(( BOXER ) transform.parent.GetComponent(typeof(BOXER))).hp -= diff;
@@ -112,7 +112,7 @@ public class HEAD : UnityEngine.MonoBehaviour
 				{
 					diff += lastpos.z - rigidbody.velocity.z;
 				}
-				diff = (int) UnityEngine.Mathf.FloorToInt(diff);
+				diff = UnityEngine.Mathf.FloorToInt(diff);
 				if (diff > 4 && hittimit < 1)
 				{
 					// Impacts over 10 spawn sweat1, smaller ones sweat2.
@@ -128,7 +128,7 @@ public class HEAD : UnityEngine.MonoBehaviour
 					// Scaled by the attacking fighter's damage multiplier, taken from the fist's
 					// parent BOXER.
 					diff *= (( BOXER ) collision.collider.gameObject.transform.parent.GetComponent(typeof(BOXER))).damage;
-					diff = (int) UnityEngine.Mathf.RoundToInt(diff);
+					diff = UnityEngine.Mathf.RoundToInt(diff);
 					rigidbody.AddForce((collision.collider.gameObject.transform.position - transform.position) * -500);
 					(( BOXER ) transform.parent.GetComponent(typeof(BOXER))).hp -= diff;
 					// The opponent earns the damage plus 5 points.

@@ -30,7 +30,7 @@ public class JOINT : UnityEngine.MonoBehaviour
 	{
 		// Touching CANVAS with any jointed part sets koswitch to 10, refreshed on each frame of
 		// contact.
-		if ((( UnityEngine.Object ) collision.collider.gameObject).name == ("CANVAS"))
+		if (collision.collider.gameObject.name == ("CANVAS"))
 		{
 			(( DATA ) UnityEngine.GameObject.Find("DATA").GetComponent(typeof(DATA))).koswitch = 10;
 		}

@@ -7,7 +7,7 @@ public class LEVEL : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		(( UnityEngine.Object ) this).name = "LEVEL";
+		name = "LEVEL";
 	}
 
 	public virtual void Update()

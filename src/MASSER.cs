@@ -19,7 +19,7 @@ public class MASSER : UnityEngine.MonoBehaviour
 
 	public virtual void SetMass()
 	{
-		rigidbody.mass = (float) oldmass;
+		rigidbody.mass = oldmass;
 	}
 
 	public virtual void Main()

@@ -12,7 +12,7 @@ public class MATCHTEXT : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		(( UnityEngine.TextMesh ) (( UnityEngine.Object ) this).gameObject.GetComponent(typeof(UnityEngine.TextMesh))).text = (( UnityEngine.TextMesh ) texta.GetComponent(typeof(UnityEngine.TextMesh))).text;
+		(( UnityEngine.TextMesh ) gameObject.GetComponent(typeof(UnityEngine.TextMesh))).text = (( UnityEngine.TextMesh ) texta.GetComponent(typeof(UnityEngine.TextMesh))).text;
 	}
 
 	public virtual void Main()

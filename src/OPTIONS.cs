@@ -7,7 +7,7 @@ public class OPTIONS : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		(( UnityEngine.Object ) this).name = "OPTIONBLOCK";
+		name = "OPTIONBLOCK";
 		(( DATA ) UnityEngine.GameObject.Find("DATA").GetComponent(typeof(DATA))).SetOptions();
 	}
 

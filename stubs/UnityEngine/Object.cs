@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal virtual Object Owner => this;
 
 		public string name { get { return Owner.ownName; } set { Owner.ownName = value; } }
-		public GameObject gameObject => Owner as GameObject;
 
 		// A destroyed object compares equal to null and is false in a condition.
 		public static implicit operator bool(Object o) => !(o is null) && !o.destroyed;
@@ -98,6 +97,8 @@ namespace UnityEngine
 	{
 		internal GameObject owner;
 		internal override Object Owner => owner;
+
+		public GameObject gameObject => owner;
 
 		public Transform transform => gameObject.transform;
 		public Renderer renderer => GetComponent<Renderer>();
