@@ -24,16 +24,14 @@ public class ALPHASLIDE : UnityEngine.MonoBehaviour
         {
             // Alpha moves 0.05 per frame, so a full sweep between 0.1 and 0.9 takes about 16
             // frames, tied to frame rate rather than time.
-            var col1 = GetComponent<Renderer>().material.color.a-0.05f;
             var color1 = GetComponent<Renderer>().material.color;
-            color1.a = col1;
+            color1.a -= 0.05f;
             GetComponent<Renderer>().material.color = color1;
         }
         else
         {
-            var col2 = GetComponent<Renderer>().material.color.a+0.05f;
             var color2 = GetComponent<Renderer>().material.color;
-            color2.a = col2;
+            color2.a += 0.05f;
             GetComponent<Renderer>().material.color = color2;
         }
 

@@ -18,9 +18,8 @@ public class BIGSMOKE : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		// Starts fully transparent so the fade-in begins from nothing.
-		var col = 0;
 		var color = bigsmoke.GetComponent<Renderer>().material.color;
-		color.a = col;
+		color.a = 0;
 		bigsmoke.GetComponent<Renderer>().material.color = color;
 	}
 
@@ -28,18 +27,16 @@ public class BIGSMOKE : UnityEngine.MonoBehaviour
 	{
 		lifer--;
 		if(lifer < 151){
-			var col = bigsmoke.GetComponent<Renderer>().material.color.a-0.02f;
 			var color = bigsmoke.GetComponent<Renderer>().material.color;
-			color.a = col;
+			color.a -= 0.02f;
 			bigsmoke.GetComponent<Renderer>().material.color = color;
 		}
 		
 		// While fading in, MOVER2.starter is set on every frame of this window.
 		if(lifer > 249 && lifer < 351){
 			((MOVER2)mover.GetComponent(typeof(MOVER2))).starter = 1;
-			var col = bigsmoke.GetComponent<Renderer>().material.color.a+0.02f;
 			var color = bigsmoke.GetComponent<Renderer>().material.color;
-			color.a = col;
+			color.a += 0.02f;
 			bigsmoke.GetComponent<Renderer>().material.color = color;
 		}
 		

@@ -113,7 +113,7 @@ if(GameObject.Find("CHAR"+refer+"LOCK").renderer.material.color.a==0)
  { if(GameObject.Find("DATA").GetComponent<DATA>().f1 == null){ if(GameObject.Find("ANIM1")){Destroy(GameObject.Find("ANIM1"));}
  // Moves the selection marker under side one's column at x = -3.5. Side two uses +3.5 below. Unity
  // positions must be copied, edited and assigned back, because transform.position returns a copy.
- float t = -3.5f; var temp = GameObject.Find("SELECT1").transform.position; temp.x = t; GameObject.Find("SELECT1").transform.position = temp;
+ var temp = GameObject.Find("SELECT1").transform.position; temp.x = -3.5f; GameObject.Find("SELECT1").transform.position = temp;
 if(refer == 1) { GameObject.Find("CHAR1NAME").GetComponent<TextMesh>().text = "ANIMU";
 // The side-one preview spawns at ANIMSPAWN1 turned 135 degrees about Y. The side-two preview below
 // spawns at ANIMSPAWN2 turned 180 degrees.
@@ -159,7 +159,7 @@ GameObject.Find("ANIMSPAWN1").transform.position,Quaternion.Euler(0, 135, 0));  
 // always match the last pick.
 GameObject.Find("P1NAME").GetComponent<TextMesh>().text = GameObject.Find("CHAR1NAME").GetComponent<TextMesh>().text; }
 else { if(GameObject.Find("ANIM2")){Destroy(GameObject.Find("ANIM2"));}
- float r = 3.5f; var temp2 = GameObject.Find("SELECT1").transform.position; temp2.x = r; GameObject.Find("SELECT1").transform.position = temp2;
+ var temp2 = GameObject.Find("SELECT1").transform.position; temp2.x = 3.5f; GameObject.Find("SELECT1").transform.position = temp2;
 if(refer == 1) { GameObject.Find("CHAR2NAME").GetComponent<TextMesh>().text = "ANIMU";
 Instantiate(GameObject.Find("DATA").GetComponent<DATA>().fighter1anim,
 GameObject.Find("ANIMSPAWN2").transform.position,Quaternion.Euler(0, 180, 0)); }
@@ -208,7 +208,7 @@ if(GameObject.Find("DATA").GetComponent<DATA>().f1 == null){ if(GameObject.Find(
 // in.
 GameObject.Find("DATA").GetComponent<DATA>().currentfighter = refer;
 // Lowers the marker to y = -0.6, which is the same for both sides.
-float z = -0.6f; var temp3 = GameObject.Find("SELECT1").transform.position; temp3.y = z; GameObject.Find("SELECT1").transform.position = temp3; }}
+var temp3 = GameObject.Find("SELECT1").transform.position; temp3.y = -0.6f; GameObject.Find("SELECT1").transform.position = temp3; }}
 
 
 

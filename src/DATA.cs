@@ -350,29 +350,25 @@ public class DATA : MonoBehaviour {
 			if(loadtimit>100){
 				// For example, loadtimit 125 gives alpha 1-0.02*25 = 0.5. At 101 the alpha is
 				// 0.98.
-				var newalpha=1-0.02f*(loadtimit-100);
 				var mycolor = GameObject.Find("LOADSCREEN").renderer.material.color;
-				mycolor.a = newalpha;
+				mycolor.a = 1-0.02f*(loadtimit-100);
 				GameObject.Find("LOADSCREEN").renderer.material.color      = mycolor;
 			}
 			// Sets full opacity exactly, so the hold starts at 1 without rounding gaps.
 			if(loadtimit==100){
-				var newalpha2=1;
 				var mycolor2 = GameObject.Find("LOADSCREEN").renderer.material.color;
-				mycolor2.a = newalpha2;
+				mycolor2.a = 1;
 				GameObject.Find("LOADSCREEN").renderer.material.color      = mycolor2;
 			}
 			if(loadtimit<50){
 				// For example, loadtimit 25 gives alpha 0.5, falling linearly to 0.
-				var newalpha3=0.02f*loadtimit;
 				var mycolor3 = GameObject.Find("LOADSCREEN").renderer.material.color;
-				mycolor3.a = newalpha3;
+				mycolor3.a = 0.02f*loadtimit;
 				GameObject.Find("LOADSCREEN").renderer.material.color      = mycolor3;
 			}
 			if(loadtimit==0){
-				var newalpha4=0;
 				var mycolor4 = GameObject.Find("LOADSCREEN").renderer.material.color;
-				mycolor4.a = newalpha4;
+				mycolor4.a = 0;
 				GameObject.Find("LOADSCREEN").renderer.material.color      = mycolor4;
 			}
 		}
@@ -823,9 +819,8 @@ public class DATA : MonoBehaviour {
 				
 				// The euler angles are set to zero, which leaves the rotation level. It is then
 				// parented to the camera one unit in front.
-				var newvec3 = new Vector3 (0, 0, 0);
 				var newrot = win.transform.rotation;
-				newrot.eulerAngles = newvec3;
+				newrot.eulerAngles = new Vector3 (0, 0, 0);
 				win.transform.rotation=newrot;
 				
 				
@@ -849,9 +844,8 @@ public class DATA : MonoBehaviour {
 				lose=Instantiate(loseobj,GameObject.Find("CAMERA").transform.position,Quaternion.identity) as GameObject;
 				
 				
-				var newvec32 = new Vector3 (0, 0, 0);
 				var newrot2 = lose.transform.rotation;
-				newrot2.eulerAngles = newvec32;
+				newrot2.eulerAngles = new Vector3 (0, 0, 0);
 				lose.transform.rotation=newrot2;
 				lose.transform.parent = GameObject.Find("CAMERA").transform;
 				var losepos = lose.transform.localPosition;
