@@ -2,7 +2,7 @@
 public class HEAD : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject texter;
-	public UnityEngine.Vector3 lastpos;
+	public UnityEngine.Vector3 lastvelocity;
 	public float diff;
 	public UnityEngine.GameObject sweat1;
 	public UnityEngine.GameObject sweat2;
@@ -21,9 +21,8 @@ public class HEAD : UnityEngine.MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		// Despite its name, lastpos stores last frame's velocity; collisions compare it with the
-		// current velocity to measure impact.
-		lastpos = rigidbody.velocity;
+		// Last frame's velocity; collisions compare it with the current velocity to measure impact.
+		lastvelocity = rigidbody.velocity;
 		if (hittimit > 0)
 		{
 			// Cooldown in frames; while above zero, hits deal no damage.
@@ -39,29 +38,29 @@ public class HEAD : UnityEngine.MonoBehaviour
 			diff = 0;
 			// Sums the absolute change of each velocity axis, so a drop from (6,0,0) to (1,2,0)
 			// gives 5 + 2 = 7.
-			if (!(lastpos.x - rigidbody.velocity.x >= 0))
+			if (!(lastvelocity.x - rigidbody.velocity.x >= 0))
 			{
-				diff += 0 - (lastpos.x - rigidbody.velocity.x);
+				diff += 0 - (lastvelocity.x - rigidbody.velocity.x);
 			}
 			else
 			{
-				diff += lastpos.x - rigidbody.velocity.x;
+				diff += lastvelocity.x - rigidbody.velocity.x;
 			}
-			if (!(lastpos.y - rigidbody.velocity.y >= 0))
+			if (!(lastvelocity.y - rigidbody.velocity.y >= 0))
 			{
-				diff += 0 - (lastpos.y - rigidbody.velocity.y);
-			}
-			else
-			{
-				diff += lastpos.y - rigidbody.velocity.y;
-			}
-			if (!(lastpos.z - rigidbody.velocity.z >= 0))
-			{
-				diff += 0 - (lastpos.z - rigidbody.velocity.z);
+				diff += 0 - (lastvelocity.y - rigidbody.velocity.y);
 			}
 			else
 			{
-				diff += lastpos.z - rigidbody.velocity.z;
+				diff += lastvelocity.y - rigidbody.velocity.y;
+			}
+			if (!(lastvelocity.z - rigidbody.velocity.z >= 0))
+			{
+				diff += 0 - (lastvelocity.z - rigidbody.velocity.z);
+			}
+			else
+			{
+				diff += lastvelocity.z - rigidbody.velocity.z;
 			}
 			diff = UnityEngine.Mathf.FloorToInt(diff);
 			// Changes of 4 or less count as bumps, not hits.
@@ -88,29 +87,29 @@ public class HEAD : UnityEngine.MonoBehaviour
 			if (collision.collider.gameObject.transform.parent != transform.parent)
 			{
 				diff = 0;
-				if (!(lastpos.x - rigidbody.velocity.x >= 0))
+				if (!(lastvelocity.x - rigidbody.velocity.x >= 0))
 				{
-					diff += 0 - (lastpos.x - rigidbody.velocity.x);
+					diff += 0 - (lastvelocity.x - rigidbody.velocity.x);
 				}
 				else
 				{
-					diff += lastpos.x - rigidbody.velocity.x;
+					diff += lastvelocity.x - rigidbody.velocity.x;
 				}
-				if (!(lastpos.y - rigidbody.velocity.y >= 0))
+				if (!(lastvelocity.y - rigidbody.velocity.y >= 0))
 				{
-					diff += 0 - (lastpos.y - rigidbody.velocity.y);
-				}
-				else
-				{
-					diff += lastpos.y - rigidbody.velocity.y;
-				}
-				if (!(lastpos.z - rigidbody.velocity.z >= 0))
-				{
-					diff += 0 - (lastpos.z - rigidbody.velocity.z);
+					diff += 0 - (lastvelocity.y - rigidbody.velocity.y);
 				}
 				else
 				{
-					diff += lastpos.z - rigidbody.velocity.z;
+					diff += lastvelocity.y - rigidbody.velocity.y;
+				}
+				if (!(lastvelocity.z - rigidbody.velocity.z >= 0))
+				{
+					diff += 0 - (lastvelocity.z - rigidbody.velocity.z);
+				}
+				else
+				{
+					diff += lastvelocity.z - rigidbody.velocity.z;
 				}
 				diff = UnityEngine.Mathf.FloorToInt(diff);
 				if (diff > 4 && hittimit < 1)

@@ -17,8 +17,8 @@ public class TROPHYROOM : MonoBehaviour {
 	void Start () {
 		//Destroy any current hints
 		if(PlayerPrefs.GetInt("SEENHINTS2")==1) {
-			GameObject[] pip = GameObject.FindGameObjectsWithTag("HINT");
-			for(int i=0; i<pip.Length; i++) Destroy(pip[i]);
+			GameObject[] hints = GameObject.FindGameObjectsWithTag("HINT");
+			for(int i=0; i<hints.Length; i++) Destroy(hints[i]);
 		}
 		PlayerPrefs.SetInt("SEENHINTS2",1);
 	
