@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Job 15: the scene's effects and the camera.
+// The scene's effects and the camera.
 public class EffectTests
 {
 	static float Alpha(string name) => Find(name).renderer.material.color.a;

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Jobs 7 to 11: the controls and the opponent, hits, knockdowns and round ends, the replay, and
+// The controls and the opponent, hits, knockdowns and round ends, the replay, and
 // the end of a match; then the rules they rest on.
 public class FightTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Jobs 12 and 13: the trophy room and the options.
+// The trophy room and the options.
 public class RoomTests
 {
 	static readonly string[] save = Save("MUSVOL=3", "EFFVOL=2", "DIFFICULTY=2");

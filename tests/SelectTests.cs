@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Jobs 3 to 6: character select, buying a fighter, stage choice, and the fight intro.
+// Character select, buying a fighter, stage choice, and the fight intro.
 public class SelectTests
 {
 	static void ToSelect(params string[] more)

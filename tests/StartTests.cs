@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Jobs 1, 2 and 14: launch, moving between screens, and the save across restarts.
+// Launch, moving between screens, and the save across restarts.
 public class StartTests
 {
 	[Fact]
